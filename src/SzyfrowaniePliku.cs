@@ -1,0 +1,67 @@
+namespace Ubytki
+{
+    using System;
+    using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
+
+    internal static class SzyfrowaniePliku
+    {
+        private const string FPlikKlucz = ".ubytki.parametry";
+        private static byte[] PRIVTAB = new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0a, 0x0b, 0x0c, 0x0d, 0x0e, 0x0f, 0x10, 0x11 };
+
+        public static string Encode(string value)
+        {
+            TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
+            byte[] bytes = Encoding.UTF8.GetBytes(value);
+            MemoryStream stream = new MemoryStream();
+            Rfc2898DeriveBytes bytes2 = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
+            byte[] buffer2 = bytes2.GetBytes(0x18);
+            provider.Key = buffer2;
+            provider.IV = bytes2.GetBytes(8);
+            CryptoStream stream2 = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write);
+            stream2.Write(bytes, 0, bytes.Length);
+            stream2.FlushFinalBlock();
+            return Convert.ToBase64String(stream.ToArray());
+        }
+        private static string GetPrivKey()
+        {
+            try
+            {
+                return File.ReadAllText(Directory.GetCurrentDirectory() + @"\param\ubytki.key");
+            }
+            catch
+            {
+                return "";
+            }
+        }
+
+        public static string Decode(string value)
+        {
+            try
+            {
+                value = value.Replace(' ', '+');
+                TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
+                byte[] buffer = Convert.FromBase64String(value);
+                MemoryStream stream = new MemoryStream();
+                MemoryStream stream2 = new MemoryStream(buffer);
+                Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
+                byte[] buffer2 = bytes.GetBytes(0x18);
+                provider.Key = buffer2;
+                provider.IV = bytes.GetBytes(8);
+                CryptoStream stream3 = new CryptoStream(stream2, provider.CreateDecryptor(), CryptoStreamMode.Read);
+                StreamWriter writer = new StreamWriter(stream);
+                StreamReader reader = new StreamReader(stream3);
+                writer.Write(reader.ReadToEnd());
+                writer.Flush();
+                stream3.Clear();
+                provider.Clear();
+                return Encoding.UTF8.GetString(stream.ToArray());
+            }
+            catch
+            {
+                return "";
+            }
+        }
+    }
+}
