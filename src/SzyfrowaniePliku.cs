@@ -7,7 +7,7 @@ namespace Ubytki
 
     internal static class SzyfrowaniePliku
     {
-        private const string FPlikKlucz = ".ubytki.parametry";
+        internal const string FPlikKlucz = ".ubytki.parametry";
         private static byte[] PRIVTAB = new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0a, 0x0b, 0x0c, 0x0d, 0x0e, 0x0f, 0x10, 0x11 };
 
         public static string Encode(string value)
