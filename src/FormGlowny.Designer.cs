@@ -21,6 +21,10 @@ namespace Ubytki
             this.labelGminy = new System.Windows.Forms.Label();
             this.listBoxGminy = new System.Windows.Forms.ListBox();
             this.dataGridViewSprawozdania = new System.Windows.Forms.DataGridView();
+            this.buttonNowy = new System.Windows.Forms.Button();
+            this.buttonOtworz = new System.Windows.Forms.Button();
+            this.buttonUsun = new System.Windows.Forms.Button();
+            this.buttonKontrola = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSprawozdania)).BeginInit();
             this.SuspendLayout();
@@ -64,13 +68,45 @@ namespace Ubytki
             // 
             this.dataGridViewSprawozdania.AllowUserToAddRows = false;
             this.dataGridViewSprawozdania.AllowUserToDeleteRows = false;
-            this.dataGridViewSprawozdania.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridViewSprawozdania.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewSprawozdania.Location = new System.Drawing.Point(284, 138);
             this.dataGridViewSprawozdania.MultiSelect = false;
             this.dataGridViewSprawozdania.Name = "dataGridViewSprawozdania";
             this.dataGridViewSprawozdania.ReadOnly = true;
             this.dataGridViewSprawozdania.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewSprawozdania.Size = new System.Drawing.Size(600, 320);
+            // 
+            // buttonNowy
+            // 
+            this.buttonNowy.Location = new System.Drawing.Point(12, 470);
+            this.buttonNowy.Name = "buttonNowy";
+            this.buttonNowy.Size = new System.Drawing.Size(110, 28);
+            this.buttonNowy.Text = "Nowy";
+            this.buttonNowy.Click += new System.EventHandler(this.buttonNowy_Click);
+            // 
+            // buttonOtworz
+            // 
+            this.buttonOtworz.Location = new System.Drawing.Point(127, 470);
+            this.buttonOtworz.Name = "buttonOtworz";
+            this.buttonOtworz.Size = new System.Drawing.Size(110, 28);
+            this.buttonOtworz.Text = "Otwórz";
+            this.buttonOtworz.Click += new System.EventHandler(this.buttonOtworz_Click);
+            // 
+            // buttonUsun
+            // 
+            this.buttonUsun.Location = new System.Drawing.Point(242, 470);
+            this.buttonUsun.Name = "buttonUsun";
+            this.buttonUsun.Size = new System.Drawing.Size(110, 28);
+            this.buttonUsun.Text = "Usuń";
+            this.buttonUsun.Click += new System.EventHandler(this.buttonUsun_Click);
+            // 
+            // buttonKontrola
+            // 
+            this.buttonKontrola.Location = new System.Drawing.Point(400, 470);
+            this.buttonKontrola.Name = "buttonKontrola";
+            this.buttonKontrola.Size = new System.Drawing.Size(110, 28);
+            this.buttonKontrola.Text = "Kontrola";
+            this.buttonKontrola.Click += new System.EventHandler(this.buttonKontrola_Click);
             // 
             // FormGlowny
             // 
@@ -81,6 +117,10 @@ namespace Ubytki
             this.Controls.Add(this.labelGminy);
             this.Controls.Add(this.listBoxGminy);
             this.Controls.Add(this.dataGridViewSprawozdania);
+            this.Controls.Add(this.buttonNowy);
+            this.Controls.Add(this.buttonOtworz);
+            this.Controls.Add(this.buttonUsun);
+            this.Controls.Add(this.buttonKontrola);
             this.Name = "FormGlowny";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ubytki mieszkaniowe";
@@ -97,5 +137,9 @@ namespace Ubytki
         private System.Windows.Forms.Label labelGminy;
         private System.Windows.Forms.ListBox listBoxGminy;
         private System.Windows.Forms.DataGridView dataGridViewSprawozdania;
+        private System.Windows.Forms.Button buttonNowy;
+        private System.Windows.Forms.Button buttonOtworz;
+        private System.Windows.Forms.Button buttonUsun;
+        private System.Windows.Forms.Button buttonKontrola;
     }
 }

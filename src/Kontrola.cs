@@ -21,7 +21,10 @@ namespace Ubytki
         {
             // This replaces the whole list. It must run before SprawdzBledy, which otherwise
             // checks an empty list.
-            listaZUbytkami = Ubytek.pobierzListeUbytkow(regon, rokSpr.ToString(), kw.ToString());
+            // One row per part, carrying its report's fields; a report with no part keeps one row
+            // for the address checks.
+            listaZUbytkami = Ubytek.pobierzListeUbytkow(regon, rokSpr.ToString(), kw.ToString())
+                .SelectMany(u => u.czesciUbytku.Select(u.ZCzescia).DefaultIfEmpty(u)).ToList();
         }
 
         private void PobierzParametry()
@@ -68,11 +71,13 @@ namespace Ubytki
                     // The checks run in this order, so errors appear grouped by municipality and
                     // then by error symbol.
                     BladB2Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
+                    BladB3Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB4Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB5Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB6Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB7Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB8Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
+                    BladB9Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                     BladB10Sprawdz(gminaUbytek.woj, gminaUbytek.pow, gminaUbytek.gmi, gminaUbytek.rodz);
                 }
 
@@ -92,12 +97,11 @@ namespace Ubytki
                 var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
-                    // This counts distinct flats per form by matching nrform to the form id. The
-                    // counting and listing queries below match on id instead.
-                    var iloscMieszkanWUbytkach = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.nrform == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_mesz = ubytek.nr_miesz }).Distinct().Count();
+                    // Counts the distinct flats of the form.
+                    var iloscMieszkanWUbytkach = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_mesz = ubytek.nr_miesz }).Distinct().Count();
                     if (iloscMieszkanWUbytkach > 0)
                     {
-                        var mieszkania = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.nrform == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_miesz = ubytek.nr_miesz }).Distinct();
+                        var mieszkania = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_miesz = ubytek.nr_miesz }).Distinct();
                         foreach (var nr_mieszkania in mieszkania)
                         {
                             // More than one distinct Lp for the same flat number within a form

@@ -76,6 +76,21 @@ namespace Ubytki
         public List<czescUbytku> czesciUbytku;
 
         /// <summary>
+        /// A copy of this report that carries one of its parts in the part fields.
+        /// </summary>
+        public Ubytek ZCzescia(czescUbytku cu)
+        {
+            Ubytek kopia = (Ubytek)MemberwiseClone();
+            kopia.lp = Int32.Parse(cu.lp);
+            kopia.nazwa_zz = cu.nazwa_zz;
+            kopia.nr_miesz = cu.nr_miesz;
+            kopia.nazwa_ozz = cu.nazwa_ozz;
+            kopia.czyobzz = cu.czyobzz;
+            kopia.przyczyna = cu.przyczyna;
+            return kopia;
+        }
+
+        /// <summary>
         /// Returns the highest stored id, or 0 when the file holds no reports. A new report can
         /// take the result plus one.
         /// </summary>
