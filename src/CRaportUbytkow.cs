@@ -27,7 +27,7 @@ namespace Ubytki
 
         string nazwa;
 
-        ArrayList ListaZUbytkami = new ArrayList();
+        internal ArrayList ListaZUbytkami = new ArrayList();
         ArrayList ListaStat = new ArrayList();
 
         /// <summary>
@@ -73,6 +73,8 @@ namespace Ubytki
                 {
                     ListaZUbytkami.Add(new Ubytek
                     {
+                        id = ubytek.id,
+                        czesciUbytku = ubytek.czesciUbytku,
                         nazwa = cFunkcje.isNull(nazwa),
                         rok = ubytek.rok,
                         kwartal = ubytek.kwartal,

@@ -25,6 +25,9 @@ namespace Ubytki
             this.buttonOtworz = new System.Windows.Forms.Button();
             this.buttonUsun = new System.Windows.Forms.Button();
             this.buttonKontrola = new System.Windows.Forms.Button();
+            this.buttonStatystyki = new System.Windows.Forms.Button();
+            this.buttonWydruk = new System.Windows.Forms.Button();
+            this.checkBoxWszystkieGminy = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSprawozdania)).BeginInit();
             this.SuspendLayout();
@@ -108,6 +111,29 @@ namespace Ubytki
             this.buttonKontrola.Text = "Kontrola";
             this.buttonKontrola.Click += new System.EventHandler(this.buttonKontrola_Click);
             // 
+            // buttonStatystyki
+            // 
+            this.buttonStatystyki.Location = new System.Drawing.Point(515, 470);
+            this.buttonStatystyki.Name = "buttonStatystyki";
+            this.buttonStatystyki.Size = new System.Drawing.Size(110, 28);
+            this.buttonStatystyki.Text = "Statystyki";
+            this.buttonStatystyki.Click += new System.EventHandler(this.buttonStatystyki_Click);
+            // 
+            // buttonWydruk
+            // 
+            this.buttonWydruk.Location = new System.Drawing.Point(630, 470);
+            this.buttonWydruk.Name = "buttonWydruk";
+            this.buttonWydruk.Size = new System.Drawing.Size(110, 28);
+            this.buttonWydruk.Text = "Wydruk";
+            this.buttonWydruk.Click += new System.EventHandler(this.buttonWydruk_Click);
+            // 
+            // checkBoxWszystkieGminy
+            // 
+            this.checkBoxWszystkieGminy.AutoSize = true;
+            this.checkBoxWszystkieGminy.Location = new System.Drawing.Point(750, 475);
+            this.checkBoxWszystkieGminy.Name = "checkBoxWszystkieGminy";
+            this.checkBoxWszystkieGminy.Text = "wszystkie gminy";
+            // 
             // FormGlowny
             // 
             this.ClientSize = new System.Drawing.Size(896, 560);
@@ -121,6 +147,9 @@ namespace Ubytki
             this.Controls.Add(this.buttonOtworz);
             this.Controls.Add(this.buttonUsun);
             this.Controls.Add(this.buttonKontrola);
+            this.Controls.Add(this.buttonStatystyki);
+            this.Controls.Add(this.buttonWydruk);
+            this.Controls.Add(this.checkBoxWszystkieGminy);
             this.Name = "FormGlowny";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ubytki mieszkaniowe";
@@ -141,5 +170,8 @@ namespace Ubytki
         private System.Windows.Forms.Button buttonOtworz;
         private System.Windows.Forms.Button buttonUsun;
         private System.Windows.Forms.Button buttonKontrola;
+        private System.Windows.Forms.Button buttonStatystyki;
+        private System.Windows.Forms.Button buttonWydruk;
+        private System.Windows.Forms.CheckBox checkBoxWszystkieGminy;
     }
 }
