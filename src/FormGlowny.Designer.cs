@@ -28,6 +28,10 @@ namespace Ubytki
             this.buttonStatystyki = new System.Windows.Forms.Button();
             this.buttonWydruk = new System.Windows.Forms.Button();
             this.checkBoxWszystkieGminy = new System.Windows.Forms.CheckBox();
+            this.buttonGeneruj = new System.Windows.Forms.Button();
+            this.buttonDolacz = new System.Windows.Forms.Button();
+            this.buttonUsunDolaczone = new System.Windows.Forms.Button();
+            this.labelIlosc = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSprawozdania)).BeginInit();
             this.SuspendLayout();
@@ -134,6 +138,36 @@ namespace Ubytki
             this.checkBoxWszystkieGminy.Name = "checkBoxWszystkieGminy";
             this.checkBoxWszystkieGminy.Text = "wszystkie gminy";
             // 
+            // buttonGeneruj
+            // 
+            this.buttonGeneruj.Location = new System.Drawing.Point(12, 510);
+            this.buttonGeneruj.Name = "buttonGeneruj";
+            this.buttonGeneruj.Size = new System.Drawing.Size(110, 28);
+            this.buttonGeneruj.Text = "Generuj plik";
+            this.buttonGeneruj.Click += new System.EventHandler(this.buttonGeneruj_Click);
+            // 
+            // buttonDolacz
+            // 
+            this.buttonDolacz.Location = new System.Drawing.Point(127, 510);
+            this.buttonDolacz.Name = "buttonDolacz";
+            this.buttonDolacz.Size = new System.Drawing.Size(110, 28);
+            this.buttonDolacz.Text = "Dołącz plik";
+            this.buttonDolacz.Click += new System.EventHandler(this.buttonDolacz_Click);
+            // 
+            // buttonUsunDolaczone
+            // 
+            this.buttonUsunDolaczone.Location = new System.Drawing.Point(242, 510);
+            this.buttonUsunDolaczone.Name = "buttonUsunDolaczone";
+            this.buttonUsunDolaczone.Size = new System.Drawing.Size(110, 28);
+            this.buttonUsunDolaczone.Text = "Usuń dołączone";
+            this.buttonUsunDolaczone.Click += new System.EventHandler(this.buttonUsunDolaczone_Click);
+            // 
+            // labelIlosc
+            // 
+            this.labelIlosc.AutoSize = true;
+            this.labelIlosc.Location = new System.Drawing.Point(400, 517);
+            this.labelIlosc.Name = "labelIlosc";
+            // 
             // FormGlowny
             // 
             this.ClientSize = new System.Drawing.Size(896, 560);
@@ -150,6 +184,10 @@ namespace Ubytki
             this.Controls.Add(this.buttonStatystyki);
             this.Controls.Add(this.buttonWydruk);
             this.Controls.Add(this.checkBoxWszystkieGminy);
+            this.Controls.Add(this.buttonGeneruj);
+            this.Controls.Add(this.buttonDolacz);
+            this.Controls.Add(this.buttonUsunDolaczone);
+            this.Controls.Add(this.labelIlosc);
             this.Name = "FormGlowny";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ubytki mieszkaniowe";
@@ -173,5 +211,9 @@ namespace Ubytki
         private System.Windows.Forms.Button buttonStatystyki;
         private System.Windows.Forms.Button buttonWydruk;
         private System.Windows.Forms.CheckBox checkBoxWszystkieGminy;
+        private System.Windows.Forms.Button buttonGeneruj;
+        private System.Windows.Forms.Button buttonDolacz;
+        private System.Windows.Forms.Button buttonUsunDolaczone;
+        private System.Windows.Forms.Label labelIlosc;
     }
 }
