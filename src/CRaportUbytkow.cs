@@ -232,11 +232,11 @@ namespace Ubytki
                                     {
                                         // "cały" (whole) or "część" (part) is shown only when the
                                         // object name is non-empty.
-                                        if (czUb2.czyobzz == true && czUb2.nazwa_ozz != "")
+                                        if (czUb2.czyobzz == true && czUb2.nazwa_ozz.Trim() != "")
                                         {
                                             czyOb = "cały";
                                         }
-                                        else if (czUb2.czyobzz == false && czUb2.nazwa_ozz != "")
+                                        else if (czUb2.czyobzz == false && czUb2.nazwa_ozz.Trim() != "")
                                         {
                                             czyOb = "część";
                                         }
@@ -435,11 +435,11 @@ namespace Ubytki
 
                                     if (przyczynaStr.Trim() != "")
                                     {
-                                        if (czUb2.czyobzz == true && czUb2.nazwa_ozz != "")
+                                        if (czUb2.czyobzz == true && czUb2.nazwa_ozz.Trim() != "")
                                         {
                                             czyOb = "cały";
                                         }
-                                        else if (czUb2.czyobzz == false && czUb2.nazwa_ozz != "")
+                                        else if (czUb2.czyobzz == false && czUb2.nazwa_ozz.Trim() != "")
                                         {
                                             czyOb = "część";
                                         }

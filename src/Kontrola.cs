@@ -238,9 +238,9 @@ namespace Ubytki
                     var iloscObiektow = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).Distinct().Count();
                     if (iloscObiektow > 0)
                     {
-                        // Single throws unless every row of the form shares one street symbol,
-                        // feature and name. The count check above only rules out the empty case.
-                        var obiekt = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).Distinct().Single();
+                        // A row without a street symbol sorts first, so one such row in the form
+                        // is enough for B8.
+                        var obiekt = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id orderby ubytek.sym_u select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).First();
                         // Only these municipality kinds must have a street. For every other kind
                         // an empty street symbol is accepted.
                         if (rodz == "1" || rodz == "4" || rodz == "8" || rodz == "9")
@@ -324,28 +324,25 @@ namespace Ubytki
                     var iloscUlicWmiej = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u }).Distinct().Count();
                     if (iloscUlicWmiej > 0)
                     {
-                        // Single throws InvalidOperationException when a form has more than one
-                        // distinct street symbol or locality once blanks and "99901" are dropped.
-                        // Each form is therefore expected to carry exactly one street and one
-                        // locality.
-                        var ulica = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u, sym = ubytek.id_miej }).Distinct().Single();
-                        if (SprawdzIdUlicy(woj, pow, gmi, rodz, ulica.sym_u, ulica.sym, nazSloUlic) == false)
-                        {
-                            ListaZBledami.Add(
-                                new Blad
-                                {
-                                    regon = regon,
-                                    rok = rokSpr,
-                                    kwartal = kw,
-                                    woj = woj,
-                                    pow = pow,
-                                    gmi = gmi,
-                                    rodz = rodz,
-                                    nr_form = form.id.ToString(),
-                                    symbolBledu = "B5",
-                                    trescBledu = "Ulica " + ulica.sym_u + " nie występuje w słowniku ulic z " + nazSloUlic + " w miejscowości " + ulica.sym
-                                });
-                        }
+                        // Each street of the form, with its locality, is looked up on its own.
+                        foreach (var ulica in (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u, sym = ubytek.id_miej }).Distinct())
+                            if (SprawdzIdUlicy(woj, pow, gmi, rodz, ulica.sym_u, ulica.sym, nazSloUlic) == false)
+                            {
+                                ListaZBledami.Add(
+                                    new Blad
+                                    {
+                                        regon = regon,
+                                        rok = rokSpr,
+                                        kwartal = kw,
+                                        woj = woj,
+                                        pow = pow,
+                                        gmi = gmi,
+                                        rodz = rodz,
+                                        nr_form = form.id.ToString(),
+                                        symbolBledu = "B5",
+                                        trescBledu = "Ulica " + ulica.sym_u + " nie występuje w słowniku ulic z " + nazSloUlic + " w miejscowości " + ulica.sym
+                                    });
+                            }
                     }
                 }
             }
@@ -389,10 +386,8 @@ namespace Ubytki
                 var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach ( var form in formularze)
                 {
-                    // This filters only by form id, not by the municipality key. Rows with the
-                    // same id in another municipality take part, and Single throws if they name a
-                    // different locality.
-                    var miejsc = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.id == form.id select new { id_miej = ubytek.id_miej}).Distinct().Single();
+                    // Each locality the form names in this municipality is looked up on its own.
+                    foreach (var miejsc in (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej}).Distinct())
                         if (SprawdzIdMiej(woj, pow, gmi, rodz, miejsc.id_miej, nazSloMiej) == false)
                         {
                             ListaZBledami.Add(

@@ -58,9 +58,10 @@ namespace Ubytki
                     // A clone is moved so the iterator's own position is left untouched.
                     XPathNavigator nav2 = iterator.Current.Clone();
 
+                    // Every match carries the regon attribute, so there is a first one to read.
                     nav2.MoveToFirstAttribute();
 
-                    while (nav2.MoveToNextAttribute())
+                    do
                     {
                         if (nav2.Name == "ad1")
                         {
@@ -110,7 +111,7 @@ namespace Ubytki
                         {
                             pow_t = nav2.Value;
                         }
-                    }
+                    } while (nav2.MoveToNextAttribute());
                 }
             }
             catch (Exception)

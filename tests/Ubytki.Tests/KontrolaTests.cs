@@ -44,5 +44,32 @@ namespace Ubytki.Tests
                     bledy.Select(b => b.symbolBledu));
             }
         }
+
+        [Fact]
+        public void FormularzZKilkomaAdresamiSprawdzanyBezPrzerwania()
+        {
+            using (var katalog = new KatalogRoboczy())
+            {
+                katalog.UstawParametry();
+                Dodaj(1, "011", "0935954", "09843", "1", Mieszkanie("1", "1"));
+                Dodaj(1, "032", "0193000", "", "1", Mieszkanie("1", "1"));
+                Dodaj(2, "032", "0193000", "", "2", Mieszkanie("1", "1"));
+                Dodaj(2, "032", "0999999", "", "2", Mieszkanie("2", "2"));
+                Dodaj(3, "011", "0935954", "09843", "3", Mieszkanie("1", "1"));
+                Dodaj(3, "011", "0935954", "99999", "3", Mieszkanie("2", "2"));
+                Dodaj(4, "011", "0935954", "00254", "4", Mieszkanie("1", "1"));
+                Dodaj(4, "011", "0935954", "", "4", Mieszkanie("2", "2"));
+
+                Kontrola kontrola = new Kontrola();
+                kontrola.PobierzUbytkiZPliku();
+                var bledy = kontrola.SprawdzBledy().Cast<Blad>().ToList();
+
+                Assert.Equal(new[] { "2" }, bledy.Where(b => b.symbolBledu == "B4").Select(b => b.nr_form));
+                Assert.Contains("0999999", bledy.Single(b => b.symbolBledu == "B4").trescBledu);
+                Assert.Equal(new[] { "3" }, bledy.Where(b => b.symbolBledu == "B5").Select(b => b.nr_form));
+                Assert.Contains("99999", bledy.Single(b => b.symbolBledu == "B5").trescBledu);
+                Assert.Equal(new[] { "4" }, bledy.Where(b => b.symbolBledu == "B8").Select(b => b.nr_form));
+            }
+        }
     }
 }
