@@ -30,17 +30,17 @@ namespace Ubytki
             while (iterator.MoveNext())
             {
                 XPathNavigator nav2 = iterator.Current.Clone();
-                // Walks every child element of the row, and NewMethod keeps only the four columns
+                // Walks every child element of the row, and UstawPole keeps only the four columns
                 // it knows. A missing column leaves its field null.
                 nav2.MoveToFirstChild();
 
                 ulica nowaUlica = new ulica();
 
-                NewMethod(nav2.Name, nav2.Value, nowaUlica);
+                UstawPole(nav2.Name, nav2.Value, nowaUlica);
 
                 while (nav2.MoveToNext())
                 {
-                    NewMethod(nav2.Name, nav2.Value, nowaUlica);
+                    UstawPole(nav2.Name, nav2.Value, nowaUlica);
                 }
 
                 ulicaLista.Add(nowaUlica);
@@ -51,7 +51,7 @@ namespace Ubytki
             return ulicaLista.OrderBy(p => p.nazwa_1).ToList();
         }
 
-        private static void NewMethod(string nazwa, string value, ulica nowaUlica)
+        private static void UstawPole(string nazwa, string value, ulica nowaUlica)
         {
             if (nazwa == "SYM_UL")
             {
