@@ -70,8 +70,8 @@ namespace Ubytki
         public string data_dodania;
 
         /// <summary>
-        /// Must be non-null before DodajUbytek or DodajUbytek1, because both enumerate it. Readers
-        /// that find no matching report leave it null.
+        /// Must be non-null before DodajUbytek or DodajUbytekDoDolaczenia, because both enumerate it.
+        /// Readers that find no matching report leave it null.
         /// </summary>
         public List<czescUbytku> czesciUbytku;
 
@@ -204,7 +204,7 @@ namespace Ubytki
         /// file needs the same "sprawozdania" root. The three-argument and path overloads of
         /// pobierzListeUbytkow and iloscUbytkow can read it back.
         /// </summary>
-        public void DodajUbytek1()
+        public void DodajUbytekDoDolaczenia()
         {
             XDocument doc;
             doc = XDocument.Load("pliki generowane/doDolaczenia.xml");
@@ -317,8 +317,9 @@ namespace Ubytki
         }
 
         /// <summary>
-        /// Empties the attachment file while keeping its root element. Later loads and DodajUbytek1
-        /// can still find "sprawozdania". RemoveAll also drops any attributes on the root.
+        /// Empties the attachment file while keeping its root element. Later loads and
+        /// DodajUbytekDoDolaczenia can still find "sprawozdania". RemoveAll also drops any attributes
+        /// on the root.
         /// </summary>
         public static void kasujWszystkieFormularze()
         {
