@@ -133,7 +133,7 @@ namespace Ubytki
             {
                 // Counts the distinct commune and type groups for the configured period, unit and
                 // district.
-                Int32 countFirstQuery = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                Int32 countFirstQuery = lista.Where(ubytek => ubytek.rok == rokSpr &&
                     ubytek.kwartal == kw &&
                     ubytek.regon == regon &&
                     ubytek.woj == woj &&
@@ -143,7 +143,7 @@ namespace Ubytki
                 if (countFirstQuery > 0)
                 {
                     // Each distinct group gets its own numbering run.
-                    var statyczne = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                    var statyczne = lista.Where(ubytek => ubytek.rok == rokSpr &&
                         ubytek.kwartal == kw &&
                         ubytek.regon == regon &&
                         ubytek.woj == woj &&
@@ -169,7 +169,7 @@ namespace Ubytki
 
                         #endregion
 
-                        Int32 countSecondQuery = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                        Int32 countSecondQuery = lista.Where(ubytek => ubytek.rok == rokSpr &&
                             ubytek.kwartal == kw &&
                             ubytek.regon == regon &&
                             ubytek.woj == woj &&
@@ -180,7 +180,7 @@ namespace Ubytki
                         {
                             // Losses of the current group, in list order. That order sets the row
                             // numbers.
-                            var lista3 = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                            var lista3 = lista.Where(ubytek => ubytek.rok == rokSpr &&
                                 ubytek.kwartal == kw &&
                                 ubytek.regon == regon &&
                                 ubytek.woj == woj &&
@@ -195,7 +195,7 @@ namespace Ubytki
                             {
                                 // Single throws if no loss, or more than one, has this id, so ids
                                 // must be unique in the list.
-                                var xy = lista.Cast<Ubytek>().Where(ubytek => ubytek.id == u.id).Select(ubytek =>
+                                var xy = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
                                     new { czesci = ubytek.czesciUbytku, naz_miej = ubytek.nazwa_miej, ubytek.id_miej, typ_miej = ubytek.naz_rm_mi, ubytek.cecha_u, naz_u = ubytek.nazwa_u, id_u = ubytek.sym_u, ubytek.nr_domu, ubytek.adres_dod, czycalyb = ubytek.czycaly, przyczyna = ubytek.przycalb, ubytek.id }
                                     ).Single();
 
@@ -326,7 +326,7 @@ namespace Ubytki
             else if (co != "1")
             {
                 // co must have at least three characters, or Substring throws.
-                Int32 countFirstQuery = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                Int32 countFirstQuery = lista.Where(ubytek => ubytek.rok == rokSpr &&
                     ubytek.kwartal == kw &&
                     ubytek.regon == regon &&
                     ubytek.woj == woj &&
@@ -341,7 +341,7 @@ namespace Ubytki
                 // type.
                 if (countFirstQuery > 0)
                 {
-                    var statyczne = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                    var statyczne = lista.Where(ubytek => ubytek.rok == rokSpr &&
                         ubytek.kwartal == kw &&
                         ubytek.regon == regon &&
                         ubytek.woj == woj &&
@@ -367,7 +367,7 @@ namespace Ubytki
 
                         #endregion
 
-                        Int32 countSecondQuery = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                        Int32 countSecondQuery = lista.Where(ubytek => ubytek.rok == rokSpr &&
                             ubytek.kwartal == kw &&
                             ubytek.regon == regon &&
                             ubytek.woj == woj &&
@@ -377,7 +377,7 @@ namespace Ubytki
 
                         if (countSecondQuery > 0)
                         {
-                            var lista3 = lista.Cast<Ubytek>().Where(ubytek => ubytek.rok == rokSpr &&
+                            var lista3 = lista.Where(ubytek => ubytek.rok == rokSpr &&
                                 ubytek.kwartal == kw &&
                                 ubytek.regon == regon &&
                                 ubytek.woj == woj &&
@@ -390,7 +390,7 @@ namespace Ubytki
                             foreach (var u in lista3)
                             {
                                 // Single throws unless exactly one loss has this id.
-                                var xy = lista.Cast<Ubytek>().Where(ubytek => ubytek.id == u.id).Select(ubytek =>
+                                var xy = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
                                     new
                                     {
                                         czesci = ubytek.czesciUbytku,

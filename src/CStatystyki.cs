@@ -32,7 +32,7 @@ namespace Ubytki
             // Counts distinct (woj, pow, gmi, rodz) groups for the configured period, unit and
             // district. Anonymous types compare by value, so equal keys collapse. Zero means no
             // rows are added and an empty list is returned.
-            int suma = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow).Select(ubytek => new { ubytek.woj,
+            int suma = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow).Select(ubytek => new { ubytek.woj,
                                                                                                                                                                                                 ubytek.pow,
                                                                                                                                                                                                 ubytek.gmi,
                                                                                                                                                                                                 ubytek.rodz }).Distinct().Count();
@@ -40,7 +40,7 @@ namespace Ubytki
             {
                 // Groups are sorted by municipality, then type, before duplicates are removed. The
                 // loop below visits them in that order.
-                var wiersze = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
+                var wiersze = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
                                                           .OrderBy(ubytek => ubytek.gmi)
                                                           .ThenBy(ubytek => ubytek.rodz)
                                                           .Select(ubytek => new {
@@ -63,17 +63,17 @@ namespace Ubytki
                {
                     // Distinct ids make a record count once toward liczbaFor even if it is listed
                     // more than once.
-                    int sumaf = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct().Count();
+                    int sumaf = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct().Count();
                     if (sumaf > 0)
                     { 
-                        var ubyio = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
+                        var ubyio = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
 
                         foreach (int foroubyu in ubyio)
                         {
                             // Single() throws if no record or more than one record in the list has
                             // this id, so this step relies on each id appearing exactly once in
                             // listaUbytkow.
-                            var czesci = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
+                            var czesci = listaUbytkow.Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
 
                             foreach (czescUbytku czesc in czesci)
                             {
@@ -124,7 +124,7 @@ namespace Ubytki
 
             // This repeats the group count from the total step. The per-group rows below are built
             // only when at least one group exists.
-            int sumax = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow).Select(ubytek => new
+            int sumax = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow).Select(ubytek => new
             {
                 ubytek.woj,
                 ubytek.pow,
@@ -134,7 +134,7 @@ namespace Ubytki
 
             if (sumax > 0)
             {
-                var wierszex = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
+                var wierszex = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
                                                         .OrderBy(ubytek => ubytek.gmi)
                                                         .ThenBy(ubytek => ubytek.rodz)
                                                         .Select(ubytek => new {
@@ -148,7 +148,7 @@ namespace Ubytki
                 foreach (var wiersz in wierszex)
                 {
 
-                    int suma3 = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct().Count();
+                    int suma3 = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct().Count();
 
                     // These counters are reset for each group, so every row holds only its own
                     // municipality and type. Example: for group A above, the row gets liczbaFor 2,
@@ -160,11 +160,11 @@ namespace Ubytki
                     if (suma3 > 0)
                     { 
                     
-                        var ubyioi = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
+                        var ubyioi = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
 
                         foreach (int foroubyu in ubyioi)
                         {
-                            var czesci2 = listaUbytkow.Cast<Ubytek>().Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
+                            var czesci2 = listaUbytkow.Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
 
                             foreach (czescUbytku czesc2 in czesci2)
                             {

@@ -43,7 +43,7 @@ namespace Ubytki
         public ArrayList SprawdzBledy()
         {
             /* Wyszukanie pozycji o takich samych symbolach TERYT (EWIDENCJA LUDNOŚCI) */
-            var czyIstniejaGminyZUbytkami = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+            var czyIstniejaGminyZUbytkami = (from ubytek in listaZUbytkami
                                              select new
                                              { rok = ubytek.rok, kwartal = ubytek.kwartal, woj = ubytek.woj, pow = ubytek.pow, gmi = ubytek.gmi, rodz = ubytek.rodz }
                             ).Distinct().Count();
@@ -52,7 +52,7 @@ namespace Ubytki
             {
                 // One pass per distinct municipality key, ordered by municipality code and kind.
                 // rok and kwartal are part of the key, so mixed periods give separate passes.
-                var woj = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+                var woj = (from ubytek in listaZUbytkami
                            orderby ubytek.gmi, ubytek.rodz, ubytek.nrform
                            select new
                            { rok = ubytek.rok, kwartal = ubytek.kwartal, woj = ubytek.woj, pow = ubytek.pow, gmi = ubytek.gmi, rodz = ubytek.rodz }
@@ -91,27 +91,27 @@ namespace Ubytki
 
         private void BladB10Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
                     // Counts the distinct flats of the form.
-                    var iloscMieszkanWUbytkach = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_mesz = ubytek.nr_miesz }).Distinct().Count();
+                    var iloscMieszkanWUbytkach = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_mesz = ubytek.nr_miesz }).Distinct().Count();
                     if (iloscMieszkanWUbytkach > 0)
                     {
-                        var mieszkania = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_miesz = ubytek.nr_miesz }).Distinct();
+                        var mieszkania = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nazwa_zz == "mieszkanie" select new { nr_miesz = ubytek.nr_miesz }).Distinct();
                         foreach (var nr_mieszkania in mieszkania)
                         {
                             // More than one distinct Lp for the same flat number within a form
                             // means the flat address is repeated. Rows that share both Lp and flat
                             // number count once.
-                            var mieszkaniaWUbytkach = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz =="mieszkanie" select new { lp = ubytek.lp }).Distinct().Count();
+                            var mieszkaniaWUbytkach = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz =="mieszkanie" select new { lp = ubytek.lp }).Distinct().Count();
 
                             if (mieszkaniaWUbytkach > 1)
                             {
-                                var mieszkRezykant = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz == "mieszkanie" select new { lp = ubytek.lp }).Distinct();
+                                var mieszkRezykant = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz == "mieszkanie" select new { lp = ubytek.lp }).Distinct();
                                 string lp = "";
                                 foreach (var mk in mieszkRezykant)
                                 {
@@ -144,15 +144,15 @@ namespace Ubytki
 
         private void BladB6Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
                     // One form should describe one locality, street and house number. Two or more
                     // distinct triples in the same form raise B6.
-                    var iloscRezydentow = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
+                    var iloscRezydentow = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
                     if (iloscRezydentow > 1)
                     {
                         ListaZBledami.Add(
@@ -168,20 +168,20 @@ namespace Ubytki
         private void BladB7Sprawdz(string woj, string pow, string gmi, string rodz)
         {
             // LOGIKA: Grupuj ubytki WYŁĄCZNIE po samym adresie (NIE po nrform!)
-            var iloscRezyd = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+            var iloscRezyd = (from ubytek in listaZUbytkami
                               where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
                               select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
 
             if (iloscRezyd > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+                var formularze = (from ubytek in listaZUbytkami
                                   where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
                                   select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct();
 
                 foreach (var form in formularze)
                 {
                     // Sprawdź czy ten adres występuje w wielu formularzach
-                    var iloscFormularzyZTymAdresem = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+                    var iloscFormularzyZTymAdresem = (from ubytek in listaZUbytkami
                                                       where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
                                                       && ubytek.id_miej == form.id_miej
                                                       && ubytek.sym_u == form.sym_u
@@ -193,7 +193,7 @@ namespace Ubytki
                     if (iloscFormularzyZTymAdresem > 1)
                     {
                         // Pobierz te formularze
-                        var rezydenci = (from ubytek in listaZUbytkami.Cast<Ubytek>()
+                        var rezydenci = (from ubytek in listaZUbytkami
                                          where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
                                          && ubytek.id_miej == form.id_miej
                                          && ubytek.sym_u == form.sym_u
@@ -229,18 +229,18 @@ namespace Ubytki
 
         private void BladB8Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
-                    var iloscObiektow = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).Distinct().Count();
+                    var iloscObiektow = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).Distinct().Count();
                     if (iloscObiektow > 0)
                     {
                         // A row without a street symbol sorts first, so one such row in the form
                         // is enough for B8.
-                        var obiekt = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id orderby ubytek.sym_u select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).First();
+                        var obiekt = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id orderby ubytek.sym_u select new { sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u }).First();
                         // Only these municipality kinds must have a street. For every other kind
                         // an empty street symbol is accepted.
                         if (rodz == "1" || rodz == "4" || rodz == "8" || rodz == "9")
@@ -272,16 +272,16 @@ namespace Ubytki
 
         private void BladB9Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
-                    var iloscPrzyczyn = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { przyczyna = ubytek.przyczyna }).Distinct().Count();
+                    var iloscPrzyczyn = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { przyczyna = ubytek.przyczyna }).Distinct().Count();
                     if (iloscPrzyczyn > 0)
                     {
-                        var przyczyny = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { przyczyna = ubytek.przyczyna }).Distinct();
+                        var przyczyny = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { przyczyna = ubytek.przyczyna }).Distinct();
                         foreach (var przyczyna in przyczyny)
                         {
                             // Anything outside the strings "1" to "5", including an empty or
@@ -312,20 +312,20 @@ namespace Ubytki
 
         private void BladB5Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
                     // Empty street symbols and the value "99901" are left out of the count, so
                     // they are never looked up in the street dictionary. A form that has only
                     // these values raises no B5.
-                    var iloscUlicWmiej = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u }).Distinct().Count();
+                    var iloscUlicWmiej = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u }).Distinct().Count();
                     if (iloscUlicWmiej > 0)
                     {
                         // Each street of the form, with its locality, is looked up on its own.
-                        foreach (var ulica in (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u, sym = ubytek.id_miej }).Distinct())
+                        foreach (var ulica in (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.sym_u != "" && ubytek.sym_u != "99901" select new { sym_u = ubytek.sym_u, sym = ubytek.id_miej }).Distinct())
                             if (SprawdzIdUlicy(woj, pow, gmi, rodz, ulica.sym_u, ulica.sym, nazSloUlic) == false)
                             {
                                 ListaZBledami.Add(
@@ -359,16 +359,16 @@ namespace Ubytki
 
         private void BladB3Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
                     // Without Distinct this is the raw row count. Any difference from the distinct
                     // count means at least one Lp is repeated in the form.
-                    var iloscLp = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { lp = ubytek.lp }).Count();
-                    var iloscLpUnik = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { lp = ubytek.lp }).Distinct().Count();
+                    var iloscLp = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { lp = ubytek.lp }).Count();
+                    var iloscLpUnik = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { lp = ubytek.lp }).Distinct().Count();
                     if (iloscLp != iloscLpUnik)
                     {
                         ListaZBledami.Add(
@@ -380,14 +380,14 @@ namespace Ubytki
 
         private void BladB4Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach ( var form in formularze)
                 {
                     // Each locality the form names in this municipality is looked up on its own.
-                    foreach (var miejsc in (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej}).Distinct())
+                    foreach (var miejsc in (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej}).Distinct())
                         if (SprawdzIdMiej(woj, pow, gmi, rodz, miejsc.id_miej, nazSloMiej) == false)
                         {
                             ListaZBledami.Add(
@@ -419,15 +419,15 @@ namespace Ubytki
 
         private void BladB2Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            var iloscFormularzy1 = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
+            var iloscFormularzy1 = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select ubytek.id).Distinct().Count();
             if (iloscFormularzy1 > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
+                var formularze = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz select new { id = ubytek.id }).Distinct();
                 foreach (var form in formularze)
                 {
                     // All eight address fields are compared together, so rows of one id that
                     // differ in any single field, even only in spelling, raise B2.
-                    var iloscObiekt = (from ubytek in listaZUbytkami.Cast<Ubytek>() where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, nazwa_miej = ubytek.nazwa_miej, naz_rm_mi = ubytek.naz_rm_mi, sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u, nr_domu = ubytek.nr_domu, adres_dod = ubytek.adres_dod }).Distinct().Count();
+                    var iloscObiekt = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, nazwa_miej = ubytek.nazwa_miej, naz_rm_mi = ubytek.naz_rm_mi, sym_u = ubytek.sym_u, cecha_u = ubytek.cecha_u, nazwa_u = ubytek.nazwa_u, nr_domu = ubytek.nr_domu, adres_dod = ubytek.adres_dod }).Distinct().Count();
                     if (iloscObiekt > 1)
                     {
                         ListaZBledami.Add(
