@@ -52,13 +52,13 @@ namespace Ubytki
             {
                 // One pass per distinct municipality key, ordered by municipality code and kind.
                 // rok and kwartal are part of the key, so mixed periods give separate passes.
-                var woj = (from ubytek in listaZUbytkami
-                           orderby ubytek.gmi, ubytek.rodz, ubytek.nrform
-                           select new
-                           { rok = ubytek.rok, kwartal = ubytek.kwartal, woj = ubytek.woj, pow = ubytek.pow, gmi = ubytek.gmi, rodz = ubytek.rodz }
-                            ).Distinct();
+                var gminy = (from ubytek in listaZUbytkami
+                             orderby ubytek.gmi, ubytek.rodz, ubytek.nrform
+                             select new
+                             { rok = ubytek.rok, kwartal = ubytek.kwartal, woj = ubytek.woj, pow = ubytek.pow, gmi = ubytek.gmi, rodz = ubytek.rodz }
+                              ).Distinct();
 
-                foreach (var gminaUbytek in woj)
+                foreach (var gminaUbytek in gminy)
                 {
                     // B1 is recorded per municipality rather than per form, so nr_form is "-". The
                     // other checks still run for an unknown municipality.
@@ -111,9 +111,9 @@ namespace Ubytki
 
                             if (mieszkaniaWUbytkach > 1)
                             {
-                                var mieszkRezykant = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz == "mieszkanie" select new { lp = ubytek.lp }).Distinct();
+                                var pozycjeMieszkania = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id && ubytek.nr_miesz == nr_mieszkania.nr_miesz && ubytek.nazwa_zz == "mieszkanie" select new { lp = ubytek.lp }).Distinct();
                                 string lp = "";
-                                foreach (var mk in mieszkRezykant)
+                                foreach (var mk in pozycjeMieszkania)
                                 {
                                     // Each Lp is followed by ", ", so the message keeps a trailing
                                     // separator, for example "3, 7, ".
@@ -152,9 +152,9 @@ namespace Ubytki
                 {
                     // One form should describe one locality, street and house number. Two or more
                     // distinct triples in the same form raise B6.
-                    var iloscRezydentow = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
-                    if (iloscRezydentow > 1)
-                    {
+                    var iloscAdresow = (from ubytek in listaZUbytkami where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz && ubytek.id == form.id select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
+                                        if (iloscAdresow > 1)
+                                        {
                         ListaZBledami.Add(
                           new Blad { regon = regon, rok = rokSpr, kwartal = kw, woj = woj, pow = pow, gmi = gmi, rodz = rodz, nr_form = form.id.ToString(), symbolBledu = "B6", trescBledu = "Grupa pól MIEJSCOWOŚĆ,ULICA,NR_DOMU nie jest unikalna w ramach sprawozdania." });
                     }
@@ -167,25 +167,24 @@ namespace Ubytki
         /// </summary>
         private void BladB7Sprawdz(string woj, string pow, string gmi, string rodz)
         {
-            // LOGIKA: Grupuj ubytki WYŁĄCZNIE po samym adresie (NIE po nrform!)
-            var iloscRezyd = (from ubytek in listaZUbytkami
+            var iloscAdresow = (from ubytek in listaZUbytkami
                               where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
                               select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct().Count();
 
-            if (iloscRezyd > 0)
+            if (iloscAdresow > 0)
             {
-                var formularze = (from ubytek in listaZUbytkami
-                                  where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
-                                  select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct();
+                var adresy = (from ubytek in listaZUbytkami
+                              where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
+                              select new { id_miej = ubytek.id_miej, sym_u = ubytek.sym_u, nr_domu = ubytek.nr_domu }).Distinct();
 
-                foreach (var form in formularze)
+                foreach (var adres in adresy)
                 {
                     // Sprawdź czy ten adres występuje w wielu formularzach
                     var iloscFormularzyZTymAdresem = (from ubytek in listaZUbytkami
                                                       where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
-                                                      && ubytek.id_miej == form.id_miej
-                                                      && ubytek.sym_u == form.sym_u
-                                                      && ubytek.nr_domu == form.nr_domu
+                                                      && ubytek.id_miej == adres.id_miej
+                                                      && ubytek.sym_u == adres.sym_u
+                                                      && ubytek.nr_domu == adres.nr_domu
                                                       select ubytek.id).Distinct().Count();
 
                     // One form repeating its own address never triggers this. Only a count of
@@ -193,19 +192,19 @@ namespace Ubytki
                     if (iloscFormularzyZTymAdresem > 1)
                     {
                         // Pobierz te formularze
-                        var rezydenci = (from ubytek in listaZUbytkami
-                                         where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
-                                         && ubytek.id_miej == form.id_miej
-                                         && ubytek.sym_u == form.sym_u
-                                         && ubytek.nr_domu == form.nr_domu
-                                         orderby ubytek.nrform
-                                         select new { id = ubytek.id })
-                                        .Distinct();
+                        var formularzeZTymAdresem = (from ubytek in listaZUbytkami
+                                                     where ubytek.woj == woj && ubytek.pow == pow && ubytek.gmi == gmi && ubytek.rodz == rodz
+                                                     && ubytek.id_miej == adres.id_miej
+                                                     && ubytek.sym_u == adres.sym_u
+                                                     && ubytek.nr_domu == adres.nr_domu
+                                                     orderby ubytek.nrform
+                                                     select new { id = ubytek.id })
+                                                    .Distinct();
 
                         string nrFormStr = "";
-                        foreach (var rez in rezydenci)
+                        foreach (var formularz in formularzeZTymAdresem)
                         {
-                            nrFormStr += rez.id + ", ";
+                            nrFormStr += formularz.id + ", ";
                         }
 
                         ListaZBledami.Add(
