@@ -41,15 +41,15 @@ namespace Ubytki
                 // Groups are sorted by municipality, then type, before duplicates are removed. The
                 // loop below visits them in that order.
                 var wiersze = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
-                                                          .OrderBy(ubytek => ubytek.gmi)
-                                                          .ThenBy(ubytek => ubytek.rodz)
-                                                          .Select(ubytek => new {
-                                                              ubytek.woj,
-                                                              ubytek.pow,
-                                                              ubytek.gmi,
-                                                              ubytek.rodz
-                                                          })
-                                                          .Distinct();
+                                           .OrderBy(ubytek => ubytek.gmi)
+                                           .ThenBy(ubytek => ubytek.rodz)
+                                           .Select(ubytek => new {
+                                               ubytek.woj,
+                                               ubytek.pow,
+                                               ubytek.gmi,
+                                               ubytek.rodz
+                                           })
+                                           .Distinct();
 
                 // These three accumulators sum every group into the district total. Example: group
                 // A has ids 5 and 7, where 5 has two "mieszkanie" parts and 7 has one "obiekt"
@@ -135,15 +135,15 @@ namespace Ubytki
             if (sumax > 0)
             {
                 var wierszex = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == Parametry.woj && ubytek.pow == Parametry.pow)
-                                                        .OrderBy(ubytek => ubytek.gmi)
-                                                        .ThenBy(ubytek => ubytek.rodz)
-                                                        .Select(ubytek => new {
-                                                            ubytek.woj,
-                                                            ubytek.pow,
-                                                            ubytek.gmi,
-                                                            ubytek.rodz
-                                                        })
-                                                        .Distinct();
+                                         .OrderBy(ubytek => ubytek.gmi)
+                                         .ThenBy(ubytek => ubytek.rodz)
+                                         .Select(ubytek => new {
+                                             ubytek.woj,
+                                             ubytek.pow,
+                                             ubytek.gmi,
+                                             ubytek.rodz
+                                         })
+                                         .Distinct();
 
                 foreach (var wiersz in wierszex)
                 {
