@@ -66,14 +66,14 @@ namespace Ubytki
                     int sumaf = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct().Count();
                     if (sumaf > 0)
                     { 
-                        var ubyio = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
+                        var idUbytkow = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
 
-                        foreach (int foroubyu in ubyio)
+                        foreach (int idUbytku in idUbytkow)
                         {
                             // Single() throws if no record or more than one record in the list has
                             // this id, so this step relies on each id appearing exactly once in
                             // listaUbytkow.
-                            var czesci = listaUbytkow.Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
+                            var czesci = listaUbytkow.Where(ubytek => ubytek.id == idUbytku).Select(ubytek => ubytek.czesciUbytku).Single();
 
                             foreach (czescUbytku czesc in czesci)
                             {
@@ -160,11 +160,11 @@ namespace Ubytki
                     if (suma3 > 0)
                     { 
                     
-                        var ubyioi = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
+                        var idUbytkow = listaUbytkow.Where(ubytek => ubytek.rok == int.Parse(Parametry.rok) && ubytek.kwartal == int.Parse(Parametry.kwartal) && ubytek.regon == Parametry.regon && ubytek.woj == wiersz.woj && ubytek.pow == wiersz.pow && ubytek.gmi == wiersz.gmi && ubytek.rodz == wiersz.rodz).Select(ubytek => ubytek.id).Distinct();
 
-                        foreach (int foroubyu in ubyioi)
+                        foreach (int idUbytku in idUbytkow)
                         {
-                            var czesci2 = listaUbytkow.Where(ubytek => ubytek.id == foroubyu).Select(ubytek => ubytek.czesciUbytku).Single();
+                            var czesci2 = listaUbytkow.Where(ubytek => ubytek.id == idUbytku).Select(ubytek => ubytek.czesciUbytku).Single();
 
                             foreach (czescUbytku czesc2 in czesci2)
                             {
