@@ -64,9 +64,8 @@ namespace Ubytki
         {
             ListaZUbytkami.Clear();
 
-            var lista = new List<Ubytek>();
             // Reading the list happens before the try, so failures there propagate to the caller.
-            lista = Ubytek.pobierzListeUbytkow(regon, rokSpr.ToString(), kw.ToString(), woj, pow);
+            var lista = Ubytek.pobierzListeUbytkow(regon, rokSpr.ToString(), kw.ToString(), woj, pow);
             try
             {
                 foreach (Ubytek ubytek in lista)
@@ -113,10 +112,6 @@ namespace Ubytki
                 }
             }
             catch (Exception)
-            {
-
-            }
-            finally
             {
 
             }
@@ -203,23 +198,21 @@ namespace Ubytki
                                 String przyczynaStr = "";
                                 String czyObStr = "";
 
-                                foreach (var eee in xy.czesci)
+                                foreach (czescUbytku czUb2 in xy.czesci)
                                 {
-                                    czescUbytku czUb2 = eee;
-
                                     // Each part ends with a blank line, so its entries line up
                                     // across the three multi-line columns.
-                                    nrMieszStr += czUb2.nr_miesz.ToString().Trim() + czUb2.nazwa_ozz.ToString().Trim() + "\n\n";
+                                    nrMieszStr += czUb2.nr_miesz.Trim() + czUb2.nazwa_ozz.Trim() + "\n\n";
 
                                     // One extra line for every full 62 characters of text.
                                     // Example: 130 characters give 130 / 62 = 2 extra newlines, so
                                     // the neighbouring columns stay level with the wrapped text.
-                                    Int32 ilosc = (czUb2.nr_miesz.ToString().Trim().Length +
-                                        czUb2.nazwa_ozz.ToString().Trim().Length) / 62;
+                                    Int32 ilosc = (czUb2.nr_miesz.Trim().Length +
+                                        czUb2.nazwa_ozz.Trim().Length) / 62;
 
                                     // Only the first character of the reason is printed. An empty
                                     // reason throws here.
-                                    przyczynaStr += czUb2.przyczyna.ToString().Trim().Substring(0, 1) + "\n\n";
+                                    przyczynaStr += czUb2.przyczyna.Trim().Substring(0, 1) + "\n\n";
 
                                     for (int i = 0; i < ilosc; i++)
                                     {
@@ -288,7 +281,6 @@ namespace Ubytki
                                     ulic = "";
 
                                 //Wypełnianie tabeli danymi do wydruku
-                                ArrayList ulZm = this.ListaStat;
 
                                 // One printed row per loss, e.g. miejscowosc "051 - Name (Town
                                 // (0123), type) ".
@@ -315,7 +307,7 @@ namespace Ubytki
 
                                 // Rows go into ListaStat, which is never cleared. Repeated calls
                                 // therefore append to the rows from earlier calls.
-                                ulZm.Add(rap);
+                                ListaStat.Add(rap);
 
                                 lp++;
                             }
@@ -412,19 +404,17 @@ namespace Ubytki
                                 String przyczynaStr = "";
                                 String czyObStr = "";
 
-                                foreach (var eee in xy.czesci)
+                                foreach (czescUbytku czUb2 in xy.czesci)
                                 {
-                                    czescUbytku czUb2 = eee;
-
-                                    nrMieszStr += czUb2.nr_miesz.ToString().Trim() + czUb2.nazwa_ozz.ToString().Trim() + "\n\n";
+                                    nrMieszStr += czUb2.nr_miesz.Trim() + czUb2.nazwa_ozz.Trim() + "\n\n";
 
                                     // One extra line per full 62 characters keeps the columns
                                     // aligned, as above.
-                                    Int32 ilosc = (czUb2.nr_miesz.ToString().Trim().Length +
-                                        czUb2.nazwa_ozz.ToString().Trim().Length) / 62;
+                                    Int32 ilosc = (czUb2.nr_miesz.Trim().Length +
+                                        czUb2.nazwa_ozz.Trim().Length) / 62;
 
                                     // Only the first character is kept. An empty reason throws.
-                                    przyczynaStr += czUb2.przyczyna.ToString().Trim().Substring(0, 1) + "\n\n";
+                                    przyczynaStr += czUb2.przyczyna.Trim().Substring(0, 1) + "\n\n";
 
                                     for (int i = 0; i < ilosc; i++)
                                     {
@@ -488,7 +478,6 @@ namespace Ubytki
                                     ulic = "";
 
                                 //Wypełnianie tabeli danymi do wydruku
-                                ArrayList ulZm = this.ListaStat;
 
                                 RaportXML rap = new RaportXML();
 
@@ -512,7 +501,7 @@ namespace Ubytki
                                 rap.przyczynaubytku2 = przyczynaStr;
 
                                 // Appends to the shared ListaStat, which accumulates across calls.
-                                ulZm.Add(rap);
+                                ListaStat.Add(rap);
 
                                 lp++;
                             }
