@@ -138,14 +138,14 @@ namespace Ubytki
                 if (countFirstQuery > 0)
                 {
                     // Each distinct group gets its own numbering run.
-                    var statyczne = lista.Where(ubytek => ubytek.rok == rokSpr &&
+                    var gminy = lista.Where(ubytek => ubytek.rok == rokSpr &&
                         ubytek.kwartal == kw &&
                         ubytek.regon == regon &&
                         ubytek.woj == woj &&
                         ubytek.pow == pow).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }
                         ).Distinct();
 
-                    foreach (var ubyt in statyczne)
+                    foreach (var gmina in gminy)
                     {
                         #region Kwartał
 
@@ -169,28 +169,28 @@ namespace Ubytki
                             ubytek.regon == regon &&
                             ubytek.woj == woj &&
                             ubytek.pow == pow &&
-                            ubytek.gmi == ubyt.gmi &&
-                            ubytek.rodz == ubyt.rodz).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }).Count();
+                            ubytek.gmi == gmina.gmi &&
+                            ubytek.rodz == gmina.rodz).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }).Count();
                         if (countSecondQuery > 0)
                         {
                             // Losses of the current group, in list order. That order sets the row
                             // numbers.
-                            var lista3 = lista.Where(ubytek => ubytek.rok == rokSpr &&
+                            var ubytkiGminy = lista.Where(ubytek => ubytek.rok == rokSpr &&
                                 ubytek.kwartal == kw &&
                                 ubytek.regon == regon &&
                                 ubytek.woj == woj &&
                                 ubytek.pow == pow &&
-                                ubytek.gmi == ubyt.gmi &&
-                                ubytek.rodz == ubyt.rodz).Select(ubytek => new { ubytek.nazwa, ubytek.regon, ubytek.woj, ubytek.nazwa_woj, ubytek.pow, ubytek.nazwa_pow, ubytek.gmi, ubytek.nazwa_gmi, ubytek.rodz, ubytek.id }
+                                ubytek.gmi == gmina.gmi &&
+                                ubytek.rodz == gmina.rodz).Select(ubytek => new { ubytek.nazwa, ubytek.regon, ubytek.woj, ubytek.nazwa_woj, ubytek.pow, ubytek.nazwa_pow, ubytek.gmi, ubytek.nazwa_gmi, ubytek.rodz, ubytek.id }
                                 );
 
                             // Row numbers restart at 1 for every commune group.
                             Int32 lp = 1;
-                            foreach (var u in lista3)
+                            foreach (var u in ubytkiGminy)
                             {
                                 // Single throws if no loss, or more than one, has this id, so ids
                                 // must be unique in the list.
-                                var xy = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
+                                var dane = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
                                     new { czesci = ubytek.czesciUbytku, naz_miej = ubytek.nazwa_miej, ubytek.id_miej, typ_miej = ubytek.naz_rm_mi, ubytek.cecha_u, naz_u = ubytek.nazwa_u, id_u = ubytek.sym_u, ubytek.nr_domu, ubytek.adres_dod, czycalyb = ubytek.czycaly, przyczyna = ubytek.przycalb, ubytek.id }
                                     ).Single();
 
@@ -198,7 +198,7 @@ namespace Ubytki
                                 String przyczynaStr = "";
                                 String czyObStr = "";
 
-                                foreach (czescUbytku czUb2 in xy.czesci)
+                                foreach (czescUbytku czUb2 in dane.czesci)
                                 {
                                     // Each part ends with a blank line, so its entries line up
                                     // across the three multi-line columns.
@@ -260,7 +260,7 @@ namespace Ubytki
 
                                 // Whole-building flag is printed as "cały" when true, and "część"
                                 // otherwise.
-                                if (xy.czycalyb == true)
+                                if (dane.czycalyb == true)
                                 {
                                     ozczy = "cały";
                                 }
@@ -273,9 +273,9 @@ namespace Ubytki
 
                                 // The street is shown only when its symbol is non-empty, e.g. "ul.
                                 // Polna (12345)".
-                                if (xy.id_u.Trim() != "")
+                                if (dane.id_u.Trim() != "")
                                 {
-                                    ulic = xy.cecha_u + " " + xy.naz_u + " (" + xy.id_u + ")";
+                                    ulic = dane.cecha_u + " " + dane.naz_u + " (" + dane.id_u + ")";
                                 }
                                 else
                                     ulic = "";
@@ -294,13 +294,13 @@ namespace Ubytki
                                 rap.powiat = u.pow + " - " + u.nazwa_pow;
                                 rap.gmina = "";
                                 rap.lp = lp;
-                                rap.miejscowosc = u.gmi + u.rodz + " - " + u.nazwa_gmi + " (" + xy.naz_miej + " (" +
-                                    xy.id_miej + "), " + xy.typ_miej + ") ";
+                                rap.miejscowosc = u.gmi + u.rodz + " - " + u.nazwa_gmi + " (" + dane.naz_miej + " (" +
+                                    dane.id_miej + "), " + dane.typ_miej + ") ";
                                 rap.ulica = ulic;
-                                rap.nrdomu = xy.nr_domu;
+                                rap.nrdomu = dane.nr_domu;
                                 rap.czycalybudynek = ozczy;
-                                rap.adresdod = xy.adres_dod;
-                                rap.przyczynaubytku1 = xy.przyczyna;
+                                rap.adresdod = dane.adres_dod;
+                                rap.przyczynaubytku1 = dane.przyczyna;
                                 rap.nrmieszobzz = nrMieszStr;
                                 rap.czycalyobiekt = czyObStr;
                                 rap.przyczynaubytku2 = przyczynaStr;
@@ -333,7 +333,7 @@ namespace Ubytki
                 // type.
                 if (countFirstQuery > 0)
                 {
-                    var statyczne = lista.Where(ubytek => ubytek.rok == rokSpr &&
+                    var gminy = lista.Where(ubytek => ubytek.rok == rokSpr &&
                         ubytek.kwartal == kw &&
                         ubytek.regon == regon &&
                         ubytek.woj == woj &&
@@ -342,7 +342,7 @@ namespace Ubytki
                         ubytek.rodz == co.Substring(2, 1)).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }
                         ).Distinct();
 
-                    foreach (var ubyt in statyczne)
+                    foreach (var gmina in gminy)
                     {
                         #region Kwartał
 
@@ -364,25 +364,25 @@ namespace Ubytki
                             ubytek.regon == regon &&
                             ubytek.woj == woj &&
                             ubytek.pow == pow &&
-                            ubytek.gmi == ubyt.gmi &&
-                            ubytek.rodz == ubyt.rodz).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }).Count();
+                            ubytek.gmi == gmina.gmi &&
+                            ubytek.rodz == gmina.rodz).Select(ubytek => new { ubytek.woj, ubytek.pow, ubytek.gmi, ubytek.rodz }).Count();
 
                         if (countSecondQuery > 0)
                         {
-                            var lista3 = lista.Where(ubytek => ubytek.rok == rokSpr &&
+                            var ubytkiGminy = lista.Where(ubytek => ubytek.rok == rokSpr &&
                                 ubytek.kwartal == kw &&
                                 ubytek.regon == regon &&
                                 ubytek.woj == woj &&
                                 ubytek.pow == pow &&
-                                ubytek.gmi == ubyt.gmi &&
-                                ubytek.rodz == ubyt.rodz).Select(ubytek => new { ubytek.nazwa, ubytek.regon, ubytek.woj, ubytek.nazwa_woj, ubytek.pow, ubytek.nazwa_pow, ubytek.gmi, ubytek.nazwa_gmi, ubytek.rodz, ubytek.id }
+                                ubytek.gmi == gmina.gmi &&
+                                ubytek.rodz == gmina.rodz).Select(ubytek => new { ubytek.nazwa, ubytek.regon, ubytek.woj, ubytek.nazwa_woj, ubytek.pow, ubytek.nazwa_pow, ubytek.gmi, ubytek.nazwa_gmi, ubytek.rodz, ubytek.id }
                                 );
 
                             Int32 lp = 1;
-                            foreach (var u in lista3)
+                            foreach (var u in ubytkiGminy)
                             {
                                 // Single throws unless exactly one loss has this id.
-                                var xy = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
+                                var dane = lista.Where(ubytek => ubytek.id == u.id).Select(ubytek =>
                                     new
                                     {
                                         czesci = ubytek.czesciUbytku,
@@ -404,7 +404,7 @@ namespace Ubytki
                                 String przyczynaStr = "";
                                 String czyObStr = "";
 
-                                foreach (czescUbytku czUb2 in xy.czesci)
+                                foreach (czescUbytku czUb2 in dane.czesci)
                                 {
                                     nrMieszStr += czUb2.nr_miesz.Trim() + czUb2.nazwa_ozz.Trim() + "\n\n";
 
@@ -458,7 +458,7 @@ namespace Ubytki
 
                                 String ozczy = "";
 
-                                if (xy.czycalyb == true)
+                                if (dane.czycalyb == true)
                                 {
                                     ozczy = "cały";
                                 }
@@ -470,9 +470,9 @@ namespace Ubytki
                                 string ulic;
 
                                 // Street is empty when it has no symbol.
-                                if (xy.id_u.Trim() != "")
+                                if (dane.id_u.Trim() != "")
                                 {
-                                    ulic = xy.cecha_u + " " + xy.naz_u + " (" + xy.id_u + ")";
+                                    ulic = dane.cecha_u + " " + dane.naz_u + " (" + dane.id_u + ")";
                                 }
                                 else
                                     ulic = "";
@@ -489,13 +489,13 @@ namespace Ubytki
                                 rap.powiat = u.pow + " - " + u.nazwa_pow;
                                 rap.gmina = "";
                                 rap.lp = lp;
-                                rap.miejscowosc = u.gmi + u.rodz + " - " + u.nazwa_gmi + " (" + xy.naz_miej + " (" +
-                                    xy.id_miej + "), " + xy.typ_miej + ") ";
+                                rap.miejscowosc = u.gmi + u.rodz + " - " + u.nazwa_gmi + " (" + dane.naz_miej + " (" +
+                                    dane.id_miej + "), " + dane.typ_miej + ") ";
                                 rap.ulica = ulic;
-                                rap.nrdomu = xy.nr_domu;
+                                rap.nrdomu = dane.nr_domu;
                                 rap.czycalybudynek = ozczy;
-                                rap.adresdod = xy.adres_dod;
-                                rap.przyczynaubytku1 = xy.przyczyna;
+                                rap.adresdod = dane.adres_dod;
+                                rap.przyczynaubytku1 = dane.przyczyna;
                                 rap.nrmieszobzz = nrMieszStr;
                                 rap.czycalyobiekt = czyObStr;
                                 rap.przyczynaubytku2 = przyczynaStr;
