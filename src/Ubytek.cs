@@ -499,7 +499,7 @@ namespace Ubytki
                 ubytek.przycalb = userNavigator.SelectSingleNode("przycalb").Value;
                 ubytek.przycalb_nazwa = userNavigator.SelectSingleNode("przycalb_nazwa").Value;
 
-                List<czescUbytku> uuu = new List<czescUbytku>();
+                List<czescUbytku> listaCzesci = new List<czescUbytku>();
 
                 // A report with no "czesci" element yields an empty part list, not null.
                 foreach(XPathNavigator czesci in userNavigator.Select(@"czesci/czesc"))
@@ -514,10 +514,10 @@ namespace Ubytki
                     cu.nazwa_ozz = czesci.SelectSingleNode("nazwa_ozz").Value;
                     cu.czyobzz = Boolean.Parse(czesci.SelectSingleNode("czyobzz").Value);
                     cu.przyczyna = czesci.SelectSingleNode("przyczyna").Value;                    
-                    uuu.Add(cu);
+                    listaCzesci.Add(cu);
                 }
 
-                ubytek.czesciUbytku = uuu;
+                ubytek.czesciUbytku = listaCzesci;
               
             }
 
@@ -580,7 +580,7 @@ namespace Ubytki
                 ubytek.przycalb = userNavigator.SelectSingleNode("przycalb").Value;
                 ubytek.przycalb_nazwa = userNavigator.SelectSingleNode("przycalb_nazwa").Value;
 
-                List<czescUbytku> uuu = new List<czescUbytku>();
+                List<czescUbytku> listaCzesci = new List<czescUbytku>();
                 foreach (XPathNavigator czesci in userNavigator.Select(@"czesci/czesc"))
                 {
                     czescUbytku cu = new czescUbytku();
@@ -591,10 +591,10 @@ namespace Ubytki
                     cu.nazwa_ozz = czesci.SelectSingleNode("nazwa_ozz").Value;
                     cu.czyobzz = Boolean.Parse(czesci.SelectSingleNode("czyobzz").Value);
                     cu.przyczyna = czesci.SelectSingleNode("przyczyna").Value;
-                    uuu.Add(cu);
+                    listaCzesci.Add(cu);
                 }
 
-                ubytek.czesciUbytku = uuu;
+                ubytek.czesciUbytku = listaCzesci;
 
                 ubytki.Add(ubytek);
             }
@@ -658,7 +658,7 @@ namespace Ubytki
                 ubytek.przycalb = userNavigator.SelectSingleNode("przycalb").Value;
                 ubytek.przycalb_nazwa = userNavigator.SelectSingleNode("przycalb_nazwa").Value;
 
-                List<czescUbytku> uuu = new List<czescUbytku>();
+                List<czescUbytku> listaCzesci = new List<czescUbytku>();
                 foreach (XPathNavigator czesci in userNavigator.Select(@"czesci/czesc"))
                 {
                     czescUbytku cu = new czescUbytku();
@@ -669,10 +669,10 @@ namespace Ubytki
                     cu.nazwa_ozz = czesci.SelectSingleNode("nazwa_ozz").Value;
                     cu.czyobzz = Boolean.Parse(czesci.SelectSingleNode("czyobzz").Value);
                     cu.przyczyna = czesci.SelectSingleNode("przyczyna").Value;
-                    uuu.Add(cu);
+                    listaCzesci.Add(cu);
                 }
 
-                ubytek.czesciUbytku = uuu;
+                ubytek.czesciUbytku = listaCzesci;
 
                 ubytki.Add(ubytek);
             }
@@ -736,7 +736,7 @@ namespace Ubytki
                 ubytek.przycalb = userNavigator.SelectSingleNode("przycalb").Value;
                 ubytek.przycalb_nazwa = userNavigator.SelectSingleNode("przycalb_nazwa").Value;
 
-                List<czescUbytku> uuu = new List<czescUbytku>();
+                List<czescUbytku> listaCzesci = new List<czescUbytku>();
                 foreach (XPathNavigator czesci in userNavigator.Select(@"czesci/czesc"))
                 {
                     czescUbytku cu = new czescUbytku();
@@ -747,10 +747,10 @@ namespace Ubytki
                     cu.nazwa_ozz = czesci.SelectSingleNode("nazwa_ozz").Value;
                     cu.czyobzz = Boolean.Parse(czesci.SelectSingleNode("czyobzz").Value);
                     cu.przyczyna = czesci.SelectSingleNode("przyczyna").Value;
-                    uuu.Add(cu);
+                    listaCzesci.Add(cu);
                 }
 
-                ubytek.czesciUbytku = uuu;
+                ubytek.czesciUbytku = listaCzesci;
 
                 ubytki.Add(ubytek);
             }
@@ -823,7 +823,7 @@ namespace Ubytki
                 ubytek.przycalb = userNavigator.SelectSingleNode("przycalb").Value;
                 ubytek.przycalb_nazwa = userNavigator.SelectSingleNode("przycalb_nazwa").Value;
 
-                List<czescUbytku> uuu = new List<czescUbytku>();
+                List<czescUbytku> listaCzesci = new List<czescUbytku>();
                 foreach (XPathNavigator czesci in userNavigator.Select(@"czesci/czesc"))
                 {
                     czescUbytku cu = new czescUbytku();
@@ -834,10 +834,10 @@ namespace Ubytki
                     cu.nazwa_ozz = czesci.SelectSingleNode("nazwa_ozz").Value;
                     cu.czyobzz = Boolean.Parse(czesci.SelectSingleNode("czyobzz").Value);
                     cu.przyczyna = czesci.SelectSingleNode("przyczyna").Value;
-                    uuu.Add(cu);
+                    listaCzesci.Add(cu);
                 }
 
-                ubytek.czesciUbytku = uuu;
+                ubytek.czesciUbytku = listaCzesci;
 
                 ubytki.Add(ubytek);
             }
