@@ -170,41 +170,41 @@ namespace Ubytki
                 {
                     XPathNavigator nav2 = iterator.Current.Clone();
                     nav2.MoveToFirstChild();
-                    TerytUnit tr3 = new TerytUnit();
+                    TerytUnit jednostka = new TerytUnit();
                     // The codes come from the arguments, so every unit gets them even when a row
                     // has no such child.
-                    tr3.VoivodeshipCode = symWoj;
-                    tr3.pow = symPow;
+                    jednostka.VoivodeshipCode = symWoj;
+                    jednostka.pow = symPow;
                     if (nav2.Name == "NAZWA")
                     {
-                        tr3.UnitName = nav2.Value;
+                        jednostka.UnitName = nav2.Value;
                     }
                     else if (nav2.Name == "GMI")
                     {
-                        tr3.CommuneCode = nav2.Value;
+                        jednostka.CommuneCode = nav2.Value;
                     }
                     else if (nav2.Name == "RODZ")
                     {
-                        tr3.CommuneKind = nav2.Value;
+                        jednostka.CommuneKind = nav2.Value;
                     }
                     while (nav2.MoveToNext())
                     {
-                        tr3.VoivodeshipCode = symWoj;
-                        tr3.pow = symPow;
+                        jednostka.VoivodeshipCode = symWoj;
+                        jednostka.pow = symPow;
                         if (nav2.Name == "NAZWA")
                         {
-                            tr3.UnitName = nav2.Value;
+                            jednostka.UnitName = nav2.Value;
                         }
                         else if (nav2.Name == "GMI")
                         {
-                            tr3.CommuneCode = nav2.Value;
+                            jednostka.CommuneCode = nav2.Value;
                         }
                         else if (nav2.Name == "RODZ")
                         {
-                            tr3.CommuneKind = nav2.Value;
+                            jednostka.CommuneKind = nav2.Value;
                         }
                     }
-                    listaTR.Add(tr3);
+                    listaTR.Add(jednostka);
                 }
             }
             catch (Exception)
