@@ -15,13 +15,12 @@ namespace Ubytki
             TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
             byte[] bytes = Encoding.UTF8.GetBytes(value);
             MemoryStream stream = new MemoryStream();
-            Rfc2898DeriveBytes bytes2 = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
-            byte[] buffer2 = bytes2.GetBytes(0x18);
-            provider.Key = buffer2;
-            provider.IV = bytes2.GetBytes(8);
-            CryptoStream stream2 = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write);
-            stream2.Write(bytes, 0, bytes.Length);
-            stream2.FlushFinalBlock();
+            Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
+            provider.Key = deriveBytes.GetBytes(0x18);
+            provider.IV = deriveBytes.GetBytes(8);
+            CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write);
+            cryptoStream.Write(bytes, 0, bytes.Length);
+            cryptoStream.FlushFinalBlock();
             return Convert.ToBase64String(stream.ToArray());
         }
         private static string GetPrivKey()
@@ -44,17 +43,16 @@ namespace Ubytki
                 TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
                 byte[] buffer = Convert.FromBase64String(value);
                 MemoryStream stream = new MemoryStream();
-                MemoryStream stream2 = new MemoryStream(buffer);
-                Rfc2898DeriveBytes bytes = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
-                byte[] buffer2 = bytes.GetBytes(0x18);
-                provider.Key = buffer2;
-                provider.IV = bytes.GetBytes(8);
-                CryptoStream stream3 = new CryptoStream(stream2, provider.CreateDecryptor(), CryptoStreamMode.Read);
+                MemoryStream input = new MemoryStream(buffer);
+                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(GetPrivKey(), PRIVTAB);
+                provider.Key = deriveBytes.GetBytes(0x18);
+                provider.IV = deriveBytes.GetBytes(8);
+                CryptoStream cryptoStream = new CryptoStream(input, provider.CreateDecryptor(), CryptoStreamMode.Read);
                 StreamWriter writer = new StreamWriter(stream);
-                StreamReader reader = new StreamReader(stream3);
+                StreamReader reader = new StreamReader(cryptoStream);
                 writer.Write(reader.ReadToEnd());
                 writer.Flush();
-                stream3.Clear();
+                cryptoStream.Clear();
                 provider.Clear();
                 return Encoding.UTF8.GetString(stream.ToArray());
             }
