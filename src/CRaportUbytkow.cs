@@ -281,7 +281,6 @@ namespace Ubytki
                                     ulic = "";
 
                                 //Wypełnianie tabeli danymi do wydruku
-
                                 // One printed row per loss, e.g. miejscowosc "051 - Name (Town
                                 // (0123), type) ".
                                 RaportXML rap = new RaportXML();
@@ -478,7 +477,6 @@ namespace Ubytki
                                     ulic = "";
 
                                 //Wypełnianie tabeli danymi do wydruku
-
                                 RaportXML rap = new RaportXML();
 
                                 rap.nazwa = u.nazwa;
